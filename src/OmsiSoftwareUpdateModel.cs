@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using Nokia.CareSuite.Diagnostics;
 using Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Properties;
 using Nokia.CareSuite.ProductAdaptation;
@@ -150,8 +151,9 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate
 
             this.phoneInfoReader = this.Omsi.GetPhoneInfo();
             // The completion callback runs on whatever thread the read completes on; the view
-            // marshals its updates onto the UI thread.
-            this.phoneInfoReader.BeginRead(true, this.HandlePhoneInfoReadingCompleted, this);
+            // marshals its updates onto the UI thread. The reader travels as the read's state, so
+            // the callback ends its own read even when a later read has replaced the field.
+            this.phoneInfoReader.BeginRead(true, this.HandlePhoneInfoReadingCompleted, this.phoneInfoReader);
         }
 
         /// <summary>
@@ -160,11 +162,12 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate
         /// <param name="asyncResult">The async result.</param>
         private void HandlePhoneInfoReadingCompleted(IAsyncResult asyncResult)
         {
+            var reader = (PhoneInfo)asyncResult.AsyncState;
             try
             {
                 // Any failure here or below, including null phone or update info, falls to the
                 // catch, which clears all state and keeps the button disabled.
-                PhoneInformationResult result = this.phoneInfoReader.EndRead(false, asyncResult);
+                PhoneInformationResult result = reader.EndRead(false, asyncResult);
 
                 this.PhoneInformation = result.PhoneInformation;
                 this.UpdateInformation = result.UpdateInformation;
@@ -200,8 +203,8 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate
             finally
             {
                 // Runs on both success and failure, so the labels always leave the
-                // reading-in-progress text.
-                this.phoneInfoReader = null;
+                // reading-in-progress text. Only the latest read clears the field.
+                Interlocked.CompareExchange(ref this.phoneInfoReader, null, reader);
                 this.OnPhoneInfoChanged(new PhoneInfoChangedEventArgs(this.newSoftwareVersion, this.currentSoftwareVersion));
             }
         }

@@ -1,3 +1,10 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows.Forms;
+using Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Example;
+using Nokia.CareSuite.ProductAdaptation;
+using Nokia.CareSuite.Reporting.ActionReporting;
 using Xunit;
 
 namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Tests
@@ -44,6 +51,35 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Tests
                     Assert.Equal(current, page.CurrentVersion);
                     Assert.Equal("Update new software version not found.", page.NewVersion);
                     Assert.False(page.StartButton.Enabled);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Leaving the page and coming back while it still reads starts a second read; when both
+        /// reads end, the page still shows what they read.
+        /// </summary>
+        [Fact]
+        public void PageKeepsTheVersionsWhenActivatedAgainDuringARead()
+        {
+            PageWindow.RunOnUiThread(() =>
+            {
+                var omsi = new SimulatedOmsi("1.0.0", "1.2.0");
+                using (Form window = PlugInHost.CreateWindow(typeof(OmsiSoftwareUpdateView).Assembly, omsi, new ActionReportingService(Console.Out)))
+                {
+                    var page = (IActivatable)window.Controls[0];
+                    window.Show();
+                    PageWindow.WaitFor(() => window.Controls.Find("CurrentSoftwareVersionValue", true)[0].Text == "Phone information reading started.");
+                    Thread.Sleep(100);
+                    omsi.StepDelay = TimeSpan.Zero;
+                    page.Deactivate();
+                    page.Activate();
+
+                    Stopwatch watch = Stopwatch.StartNew();
+                    PageWindow.WaitFor(() => watch.Elapsed > TimeSpan.FromSeconds(1));
+                    Assert.Equal("1.0.0", window.Controls.Find("CurrentSoftwareVersionValue", true)[0].Text);
+                    Assert.Equal("1.2.0", window.Controls.Find("NewSoftwareVersionValue", true)[0].Text);
+                    Assert.True(window.Controls.Find("StartButton", true)[0].Enabled);
                 }
             });
         }
