@@ -1,10 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Threading;
-using System.Windows.Forms;
-using Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Example;
-using Nokia.CareSuite.ProductAdaptation;
-using Nokia.CareSuite.Reporting.ActionReporting;
 using Xunit;
 
 namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Tests
@@ -64,22 +60,22 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Tests
         {
             PageWindow.RunOnUiThread(() =>
             {
-                var omsi = new SimulatedOmsi("1.0.0", "1.2.0");
-                using (Form window = PlugInHost.CreateWindow(typeof(OmsiSoftwareUpdateView).Assembly, omsi, new ActionReportingService(Console.Out)))
+                using (var page = new PageWindow("1.0.0", "1.2.0"))
                 {
-                    var page = (IActivatable)window.Controls[0];
-                    window.Show();
-                    PageWindow.WaitFor(() => window.Controls.Find("CurrentSoftwareVersionValue", true)[0].Text == "Phone information reading started.");
+                    var plugIn = (IActivatable)page.Window.Controls[0];
+                    page.Omsi.StepDelay = TimeSpan.FromMilliseconds(300);
+                    plugIn.Deactivate();
+                    plugIn.Activate();
                     Thread.Sleep(100);
-                    omsi.StepDelay = TimeSpan.Zero;
-                    page.Deactivate();
-                    page.Activate();
+                    page.Omsi.StepDelay = TimeSpan.Zero;
+                    plugIn.Deactivate();
+                    plugIn.Activate();
 
                     Stopwatch watch = Stopwatch.StartNew();
                     PageWindow.WaitFor(() => watch.Elapsed > TimeSpan.FromSeconds(1));
-                    Assert.Equal("1.0.0", window.Controls.Find("CurrentSoftwareVersionValue", true)[0].Text);
-                    Assert.Equal("1.2.0", window.Controls.Find("NewSoftwareVersionValue", true)[0].Text);
-                    Assert.True(window.Controls.Find("StartButton", true)[0].Enabled);
+                    Assert.Equal("1.0.0", page.CurrentVersion);
+                    Assert.Equal("1.2.0", page.NewVersion);
+                    Assert.True(page.StartButton.Enabled);
                 }
             });
         }

@@ -26,11 +26,16 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Tests
         /// <param name="phoneAndOffers">The phone's firmware version, then the offered versions.</param>
         public PageWindow(params string[] phoneAndOffers)
         {
-            var omsi = new SimulatedOmsi(phoneAndOffers.FirstOrDefault(), phoneAndOffers.Skip(1).ToArray()) { StepDelay = TimeSpan.Zero };
-            this.Window = PlugInHost.CreateWindow(typeof(OmsiSoftwareUpdateView).Assembly, omsi, new ActionReportingService(this.Reports));
+            this.Omsi = new SimulatedOmsi(phoneAndOffers.FirstOrDefault(), phoneAndOffers.Skip(1).ToArray()) { StepDelay = TimeSpan.Zero };
+            this.Window = PlugInHost.CreateWindow(typeof(OmsiSoftwareUpdateView).Assembly, this.Omsi, new ActionReportingService(this.Reports));
             this.Window.Show();
             WaitFor(() => new[] { this.CurrentVersion, this.NewVersion }.All(text => text != "Not available" && text != "Phone information reading started."));
         }
+
+        /// <summary>
+        /// Gets the simulated OMS-i server.
+        /// </summary>
+        public SimulatedOmsi Omsi { get; private set; }
 
         /// <summary>
         /// Gets the host's window.
