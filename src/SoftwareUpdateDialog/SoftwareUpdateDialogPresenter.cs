@@ -43,7 +43,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.SoftwareUpdateDialog
         /// <summary>
         /// This method is handler for view load event.
         /// </summary>
-        public void HandleRefurbisDialogViewLoad()
+        public void HandleSoftwareUpdateDialogViewLoad()
         {
             // The update starts from the view's Load event, so the dialog's handle exists before
             // the model begins raising events that the view marshals with Invoke.

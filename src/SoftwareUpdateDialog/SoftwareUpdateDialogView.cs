@@ -142,7 +142,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.SoftwareUpdateDialog
         /// <param name="e">Event Arguments.</param>
         private void HandleSoftwareUpdateDialogViewLoad(object sender, EventArgs e)
         {
-            this.Presenter.HandleRefurbisDialogViewLoad();
+            this.Presenter.HandleSoftwareUpdateDialogViewLoad();
         }
     }
 }
