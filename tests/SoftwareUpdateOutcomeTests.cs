@@ -27,7 +27,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Tests
                     {
                         shown = dialog.Controls.Find("errorMessageLabel", true)[0].Text;
                         Assert.Equal(string.Empty, page.Reports.ToString());
-                        ((Button)dialog.Controls.Find("buttonThree", true)[0]).PerformClick();
+                        ((Button)dialog.Controls.Find("closeButton", true)[0]).PerformClick();
                     });
 
                     Assert.Equal("Software update completed successfully!", shown);
