@@ -1,12 +1,11 @@
 using System;
-using System.ComponentModel;
 
 namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.SoftwareUpdateDialog
 {
     public interface ISoftwareUpdateDialogModel
     {
         /// <summary>
-        /// Progress is reported as percentage changes through the standard ProgressChanged
+        /// Progress is reported as percentage changes through the plug-in's own ProgressChanged
         /// arguments.
         /// </summary>
         event EventHandler<ProgressChangedEventArgs> ProgressChanged;
