@@ -80,9 +80,9 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate
             // After subscribing, the current state is handled once at once, so a device that was
             // already connected before activation is read without waiting for a state change.
             this.Omsi.StateChanged += this.HandleOmsiStateChanged;
-            OmsiStateChangedEventArgs omsiStateChangedEventArgs 
-                = new OmsiStateChangedEventArgs(null, new OmsiState(this.Omsi.ConnectionId, this.Omsi.IsProductConnected, this.Omsi.IsReady));
-            this.HandleOmsiStateChanged(this.Omsi, omsiStateChangedEventArgs);
+            this.HandleOmsiStateChanged(
+                this.Omsi,
+                new OmsiStateChangedEventArgs(null, new OmsiState(this.Omsi.ConnectionId, this.Omsi.IsProductConnected, this.Omsi.IsReady)));
         }
 
         /// <summary>

@@ -60,10 +60,9 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.SoftwareUpdateDialog
         {
             // The clipboard can only be used from a single-threaded apartment thread; a call from
             // any other thread throws ThreadStateException.
-            ApartmentState state = Thread.CurrentThread.GetApartmentState();
             string textToCopy = string.Format("{0}\r\n{1}", this.Exception.Message, this.Exception.StackTrace);
 
-            if (state == ApartmentState.STA)
+            if (Thread.CurrentThread.GetApartmentState() == ApartmentState.STA)
             {
                 CopyToClipboard(textToCopy);
             }
