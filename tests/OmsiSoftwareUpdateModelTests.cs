@@ -7,7 +7,7 @@ using Xunit;
 namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Tests
 {
     /// <summary>
-    /// Job 5: the outcome is sent to the reporting service.
+    /// The outcome is sent to the reporting service.
     /// </summary>
     public class OmsiSoftwareUpdateModelTests
     {

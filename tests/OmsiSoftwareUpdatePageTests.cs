@@ -6,7 +6,7 @@ using Xunit;
 namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Tests
 {
     /// <summary>
-    /// Job 2: the page shows the phone's version and the newest offered one, and enables Start only
+    /// The page shows the phone's version and the newest offered one, and enables Start only
     /// when an update exists.
     /// </summary>
     public class OmsiSoftwareUpdatePageTests

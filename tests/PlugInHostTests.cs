@@ -4,7 +4,7 @@ using Xunit;
 namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Tests
 {
     /// <summary>
-    /// Job 1: the host finds the plug-in, shows it under its display name and icon, and activates it.
+    /// The host finds the plug-in, shows it under its display name and icon, and activates it.
     /// </summary>
     public class PlugInHostTests
     {

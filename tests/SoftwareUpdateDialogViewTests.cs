@@ -10,7 +10,7 @@ using Xunit;
 namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Tests
 {
     /// <summary>
-    /// Job 3: the progress dialog runs the update and shows each progress step.
+    /// The progress dialog runs the update and shows each progress step.
     /// </summary>
     public class SoftwareUpdateDialogViewTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.Tests
 {
     /// <summary>
-    /// Job 4: Start runs the update and the outcome is shown; the report follows the dialog.
+    /// Start runs the update and the outcome is shown; the report follows the dialog.
     /// </summary>
     public class SoftwareUpdateOutcomeTests
     {
