@@ -85,9 +85,9 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.SoftwareUpdateDialog
             }
             else
             {
-                using (ExceptionDialog exceptionContainer = new ExceptionDialog(message, exception))
+                using (ExceptionDialog exceptionDialog = new ExceptionDialog(message, exception))
                 {
-                    exceptionContainer.ShowDialog(this);
+                    exceptionDialog.ShowDialog(this);
                 }
             }
         }
