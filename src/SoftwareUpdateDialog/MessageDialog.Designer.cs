@@ -101,7 +101,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.SoftwareUpdateDialog
             this.Name = "MessageDialog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Warning";
-            this.Load += new System.EventHandler(this.WarningDialog_Load);
+            this.Load += new System.EventHandler(this.MessageDialog_Load);
             this.careSuiteButtonPanel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.errorPictureBox)).EndInit();
             this.ResumeLayout(false);

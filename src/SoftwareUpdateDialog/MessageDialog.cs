@@ -31,7 +31,7 @@ namespace Nokia.CareSuite.PlugIns.OmsiSoftwareUpdate.SoftwareUpdateDialog
         /// </summary>
         /// <param name="sender">Warning Dialog Control.</param>
         /// <param name="e">Event Arguments for load event.</param>
-        private void WarningDialog_Load(object sender, EventArgs e)
+        private void MessageDialog_Load(object sender, EventArgs e)
         {
             // This grows or shrinks the form by the height the wrapped message needs beyond the
             // label's designer height. For example, if the label is 100 high but needs 140, the
